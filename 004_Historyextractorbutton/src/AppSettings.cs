@@ -1,7 +1,7 @@
 using System;
 
 [Serializable()]
-public class AppSettings
+public partial class AppSettings
 {
     private bool fImportIdenfifier = true;
     private bool fImportTransponderType = true;
