@@ -26,7 +26,10 @@ namespace Tests
 
         public void Dispose()
         {
-            if (form != null && !form.IsDisposed) form.Dispose();
+            Ui.Test(() =>
+            {
+                if (form != null && !form.IsDisposed) form.Dispose();
+            });
         }
 
         private ValbeNexMenuExtractorForm Start()
@@ -57,187 +60,223 @@ namespace Tests
         [Fact]
         public void StartsWithVersionAndKeepsSettingsAcrossStarts()
         {
-            Start();
-            Assert.Matches(@"History Extractor \d+\.\d+\.\d+\.\d+$", form.Text);
-            Assert.Equal(10, Get<DataGridView>("MenuHistoryDataGrid").Columns.Count);
-            form.g_cSettings.ExportSeparator = "|";
-            form.Close();
+            Ui.Test(() =>
+            {
+                Start();
+                Assert.Matches(@"History Extractor \d+\.\d+\.\d+\.\d+$", form.Text);
+                Assert.Equal(10, Get<DataGridView>("MenuHistoryDataGrid").Columns.Count);
+                form.g_cSettings.ExportSeparator = "|";
+                form.Close();
 
-            Start();
-            Assert.Equal("|", form.g_cSettings.ExportSeparator);
+                Start();
+                Assert.Equal("|", form.g_cSettings.ExportSeparator);
+            });
         }
 
         [Fact]
         public void DownloadFillsTheGridAsTheDownloadSettingsSay()
         {
-            Start();
-            Assert.Empty(Click("DownloadMenuHistoryBtn"));
-            Assert.Equal(3, Table.Rows.Count);
-            Assert.Equal(new object[] { "ID1", "HDX", "982000123456789", "Cow 12", "2026-12-01", "10:00:01", "Main>Treatment>Dose", "1A", "3", "None" }, Table.Rows[0].ItemArray);
+            Ui.Test(() =>
+            {
+                Start();
+                Assert.Empty(Click("DownloadMenuHistoryBtn"));
+                Assert.Equal(3, Table.Rows.Count);
+                Assert.Equal(new object[] { "ID1", "HDX", "982000123456789", "Cow 12", "2026-12-01", "10:00:01", "Main>Treatment>Dose", "1A", "3", "None" }, Table.Rows[0].ItemArray);
 
-            form.g_cSettings.DownloadCompleteMenuFlow = false;
-            form.g_cSettings.DownloadMenuResultDecimal = true;
-            Click("DownloadMenuHistoryBtn");
-            Assert.Equal(3, Table.Rows.Count);
-            Assert.Equal("Dose", Table.Rows[0]["SelectedMenuItem"]);
-            Assert.Equal("3", Table.Rows[0]["MenuItemLevel"]);
-            Assert.Equal("26", Table.Rows[0]["EnteredValue"]);
+                form.g_cSettings.DownloadCompleteMenuFlow = false;
+                form.g_cSettings.DownloadMenuResultDecimal = true;
+                Click("DownloadMenuHistoryBtn");
+                Assert.Equal(3, Table.Rows.Count);
+                Assert.Equal("Dose", Table.Rows[0]["SelectedMenuItem"]);
+                Assert.Equal("3", Table.Rows[0]["MenuItemLevel"]);
+                Assert.Equal("26", Table.Rows[0]["EnteredValue"]);
+            });
         }
 
         [Fact]
         public void DownloadWithoutReaderSaysThePortDoesNotExistAndKeepsTheTable()
         {
-            Start();
-            Click("DownloadMenuHistoryBtn");
-            File.Delete(reader);
-            string message = Assert.Single(Click("DownloadMenuHistoryBtn"));
-            Assert.StartsWith("Serial port does not exist", message);
-            Assert.Equal(3, Table.Rows.Count);
+            Ui.Test(() =>
+            {
+                Start();
+                Click("DownloadMenuHistoryBtn");
+                File.Delete(reader);
+                string message = Assert.Single(Click("DownloadMenuHistoryBtn"));
+                Assert.StartsWith("Serial port does not exist", message);
+                Assert.Equal(3, Table.Rows.Count);
+            });
         }
 
         [Fact]
         public void DownloadSettingsAreKeptOnlyOnOk()
         {
-            Start();
-            Action<Form> toggle(string button) => f =>
+            Ui.Test(() =>
             {
-                CheckBox flow = Ui.Field<CheckBox>(f, "CompleteMenuFlowCheck");
-                flow.Checked = !flow.Checked;
-                Ui.Field<Button>(f, button).PerformClick();
-            };
-            Click("downloadSettingsToolStripMenuItem", toggle("CancelBtn"));
-            Assert.True(form.g_cSettings.DownloadCompleteMenuFlow);
-            Click("downloadSettingsToolStripMenuItem", toggle("OkBtn"));
-            Assert.False(form.g_cSettings.DownloadCompleteMenuFlow);
+                Start();
+                Action<Form> toggle(string button) => f =>
+                {
+                    CheckBox flow = Ui.Field<CheckBox>(f, "CompleteMenuFlowCheck");
+                    flow.Checked = !flow.Checked;
+                    Ui.Field<Button>(f, button).PerformClick();
+                };
+                Click("downloadSettingsToolStripMenuItem", toggle("CancelBtn"));
+                Assert.True(form.g_cSettings.DownloadCompleteMenuFlow);
+                Click("downloadSettingsToolStripMenuItem", toggle("OkBtn"));
+                Assert.False(form.g_cSettings.DownloadCompleteMenuFlow);
+            });
         }
 
         [Fact]
         public void CsvSettingsAreKeptOnlyOnOk()
         {
-            Start();
-            Action<Form> edit(string button) => f =>
+            Ui.Test(() =>
             {
-                Ui.Field<TextBox>(f, "SeparatorTextBox").Text = ",";
-                Ui.Field<CheckBox>(f, "QuotedCheck").Checked = true;
-                Ui.Field<Button>(f, button).PerformClick();
-            };
-            Click("settingsToolStripMenuItem", edit("CancelBtn"));
-            Assert.Equal(";", form.g_cSettings.ExportSeparator);
-            Click("settingsToolStripMenuItem", edit("OkBtn"));
-            Assert.Equal(",", form.g_cSettings.ExportSeparator);
-            Assert.True(form.g_cSettings.ExportQuoted);
+                Start();
+                Action<Form> edit(string button) => f =>
+                {
+                    Ui.Field<TextBox>(f, "SeparatorTextBox").Text = ",";
+                    Ui.Field<CheckBox>(f, "QuotedCheck").Checked = true;
+                    Ui.Field<Button>(f, button).PerformClick();
+                };
+                Click("settingsToolStripMenuItem", edit("CancelBtn"));
+                Assert.Equal(";", form.g_cSettings.ExportSeparator);
+                Click("settingsToolStripMenuItem", edit("OkBtn"));
+                Assert.Equal(",", form.g_cSettings.ExportSeparator);
+                Assert.True(form.g_cSettings.ExportQuoted);
+            });
         }
 
         [Fact]
         public void SaveWritesTheCsvAsSet()
         {
-            Start();
-            Assert.Contains("There is no data available", Assert.Single(Click("SaveHistoryBtn")));
-            Click("DownloadMenuHistoryBtn");
-            form.g_cSettings.ExportQuoted = true;
-            form.g_cSettings.ExportRowNumbers = true;
-            form.g_cSettings.ExportMenuResultDecimal = true;
-            form.g_cSettings.ExportLineEnd = ";";
-            string[] lines = SaveCsv();
-            Assert.Equal(4, lines.Length);
-            Assert.Equal("\"Row number\";\"Identifier\";\"Transponder type\"", string.Join(";", lines[0].Split(';').Take(3)));
-            Assert.Equal("\"1\";\"ID2\";\"FDX-B\";\"982000999999999\";\"Cow 13\";\"2026-12-02\";\"11:30:00\";\"Main>Weight\";\"0\";\"Alarm\";", lines[1]);
-            Assert.EndsWith("\"Main>Treatment>Dose\";\"26\";\"None\";", lines[2]);
+            Ui.Test(() =>
+            {
+                Start();
+                Assert.Contains("There is no data available", Assert.Single(Click("SaveHistoryBtn")));
+                Click("DownloadMenuHistoryBtn");
+                form.g_cSettings.ExportQuoted = true;
+                form.g_cSettings.ExportRowNumbers = true;
+                form.g_cSettings.ExportMenuResultDecimal = true;
+                form.g_cSettings.ExportLineEnd = ";";
+                string[] lines = SaveCsv();
+                Assert.Equal(4, lines.Length);
+                Assert.Equal("\"Row number\";\"Identifier\";\"Transponder type\"", string.Join(";", lines[0].Split(';').Take(3)));
+                Assert.Equal("\"1\";\"ID2\";\"FDX-B\";\"982000999999999\";\"Cow 13\";\"2026-12-02\";\"11:30:00\";\"Main>Weight\";\"0\";\"Alarm\";", lines[1]);
+                Assert.EndsWith("\"Main>Treatment>Dose\";\"26\";\"None\";", lines[2]);
+            });
         }
 
         [Fact]
         public void SaveWithMatchItemsMergesRowsOfOneIdentifier()
         {
-            Start();
-            Click("DownloadMenuHistoryBtn");
-            form.g_cSettings.MatchItems = true;
-            form.g_cSettings.ExportColomnHeader = false;
-            string[] lines = SaveCsv();
-            Assert.Equal(2, lines.Length);
-            // The second row of ID1 is on the same menu level, so its step replaces the first one's.
-            Assert.Equal("ID1;HDX;982000123456789;Cow 12;2026-12-01;10:00:01;Main>Treatment>Days;FF", lines[1]);
+            Ui.Test(() =>
+            {
+                Start();
+                Click("DownloadMenuHistoryBtn");
+                form.g_cSettings.MatchItems = true;
+                form.g_cSettings.ExportColomnHeader = false;
+                string[] lines = SaveCsv();
+                Assert.Equal(2, lines.Length);
+                // The second row of ID1 is on the same menu level, so its step replaces the first one's.
+                Assert.Equal("ID1;HDX;982000123456789;Cow 12;2026-12-01;10:00:01;Main>Treatment>Days;FF", lines[1]);
+            });
         }
 
         [Fact]
         public void PrintShowsTheTableThroughTheReport()
         {
-            Start();
-            Click("DownloadMenuHistoryBtn");
-            DataTable printed = null;
-            Click("printToolStripMenuItem", f =>
+            Ui.Test(() =>
             {
-                printed = Ui.Field<Microsoft.Reporting.WinForms.ReportViewer>(f, "reportViewer1").ReportTable;
-                f.Close();
+                Start();
+                Click("DownloadMenuHistoryBtn");
+                DataTable printed = null;
+                Click("printToolStripMenuItem", f =>
+                {
+                    printed = Ui.Field<Microsoft.Reporting.WinForms.ReportViewer>(f, "reportViewer1").ReportTable;
+                    f.Close();
+                });
+                Assert.Equal("MenuHistoryDataTable", printed.TableName);
+                Assert.Equal(3, printed.Rows.Count);
+                Assert.Equal(10, printed.Columns.Count);
             });
-            Assert.Equal("MenuHistoryDataTable", printed.TableName);
-            Assert.Equal(3, printed.Rows.Count);
-            Assert.Equal(10, printed.Columns.Count);
         }
 
         [Fact]
         public void ClearTableDeleteRowsAndHideColumns()
         {
-            Start();
-            Click("DownloadMenuHistoryBtn");
-            DataGridView grid = Get<DataGridView>("MenuHistoryDataGrid");
-            grid.ClearSelection();
-            grid.Rows[0].Selected = true;
-            Click("DeleteRowMenuItem");
-            Assert.Equal(2, grid.Rows.Count);
+            Ui.Test(() =>
+            {
+                Start();
+                Click("DownloadMenuHistoryBtn");
+                DataGridView grid = Get<DataGridView>("MenuHistoryDataGrid");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Click("DeleteRowMenuItem");
+                Assert.Equal(2, grid.Rows.Count);
 
-            // A click in the shown column menu raises its ItemClicked.
-            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<ContextMenuStrip>("ColumnMenuStrip"), new object[] { new ToolStripItemClickedEventArgs(Get<ToolStripItem>("menuFlowToolStripMenuItem")) });
-            Assert.False(grid.Columns[6].Visible);
+                // A click in the shown column menu raises its ItemClicked.
+                typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<ContextMenuStrip>("ColumnMenuStrip"), new object[] { new ToolStripItemClickedEventArgs(Get<ToolStripItem>("menuFlowToolStripMenuItem")) });
+                Assert.False(grid.Columns[6].Visible);
 
-            Click("ClearTableBtn", Ui.Answer(DialogResult.No));
-            Assert.Equal(2, grid.Rows.Count);
-            Click("ClearTableMenuItem", Ui.Answer(DialogResult.Yes));
-            Assert.Equal(0, Table.Rows.Count);
+                Click("ClearTableBtn", Ui.Answer(DialogResult.No));
+                Assert.Equal(2, grid.Rows.Count);
+                Click("ClearTableMenuItem", Ui.Answer(DialogResult.Yes));
+                Assert.Equal(0, Table.Rows.Count);
+            });
         }
 
         [Fact]
         public void ReaderCommandsChangeTheReader()
         {
-            Start();
-            Assert.Equal("Historical data successfully cleared", Click("ClearMenuhistoryBtn", f => f.DialogResult = Ui.MessageText(f).StartsWith("This action") ? DialogResult.Yes : DialogResult.OK)[1]);
-            Assert.DoesNotContain("record=", File.ReadAllText(reader));
-            Assert.Equal("Done!", Assert.Single(Click("enableSavemodeToolStripMenuItem")));
-            Assert.Contains("savemode=1", File.ReadAllText(reader));
-            Click("disableSaveModeToolStripMenuItem");
-            Assert.Contains("savemode=0", File.ReadAllText(reader));
-            Click("setDatetimeToolStripMenuItem");
-            Assert.Contains("datetime=" + DateTime.Now.ToString("yyyy-MM-dd"), File.ReadAllText(reader));
+            Ui.Test(() =>
+            {
+                Start();
+                Assert.Equal("Historical data successfully cleared", Click("ClearMenuhistoryBtn", f => f.DialogResult = Ui.MessageText(f).StartsWith("This action") ? DialogResult.Yes : DialogResult.OK)[1]);
+                Assert.DoesNotContain("record=", File.ReadAllText(reader));
+                Assert.Equal("Done!", Assert.Single(Click("enableSavemodeToolStripMenuItem")));
+                Assert.Contains("savemode=1", File.ReadAllText(reader));
+                Click("disableSaveModeToolStripMenuItem");
+                Assert.Contains("savemode=0", File.ReadAllText(reader));
+                Click("setDatetimeToolStripMenuItem");
+                Assert.Contains("datetime=" + DateTime.Now.ToString("yyyy-MM-dd"), File.ReadAllText(reader));
 
-            File.AppendAllText(reader, "error=-14\n");
-            Assert.Equal("Low or no battery", Assert.Single(Click("enableSavemodeToolStripMenuItem")));
-            Assert.Equal("Error while clearing historical data", Click("ClearMenuhistoryBtn", f => f.DialogResult = DialogResult.Yes)[1]);
+                File.AppendAllText(reader, "error=-14\n");
+                Assert.Equal("Low or no battery", Assert.Single(Click("enableSavemodeToolStripMenuItem")));
+                Assert.Equal("Error while clearing historical data", Click("ClearMenuhistoryBtn", f => f.DialogResult = DialogResult.Yes)[1]);
+            });
         }
 
         [Fact]
         public void LanguageSwitchesTextsAndMessages()
         {
-            Start();
-            Click("dutchToolStripMenuItem");
-            Assert.Equal("Downloaden", Get<Button>("DownloadMenuHistoryBtn").Text);
-            Assert.Equal("nl-NL", form.g_cSettings.Language);
-            File.Delete(reader);
-            Assert.StartsWith("De seriële poort bestaat niet", Assert.Single(Click("DownloadMenuHistoryBtn")));
-            Click("englishToolStripMenuItem");
-            Assert.Equal("Download", Get<Button>("DownloadMenuHistoryBtn").Text);
+            Ui.Test(() =>
+            {
+                Start();
+                Click("dutchToolStripMenuItem");
+                Assert.Equal("Downloaden", Get<Button>("DownloadMenuHistoryBtn").Text);
+                Assert.Equal("nl-NL", form.g_cSettings.Language);
+                File.Delete(reader);
+                Assert.StartsWith("De seriële poort bestaat niet", Assert.Single(Click("DownloadMenuHistoryBtn")));
+                Click("englishToolStripMenuItem");
+                Assert.Equal("Download", Get<Button>("DownloadMenuHistoryBtn").Text);
+            });
         }
 
         [Fact]
         public void AboutShowsTheVersionAndExitSavesTheSettings()
         {
-            Start();
-            Click("aboutToolStripMenuItem");
-            Form about = Application.OpenForms.OfType<AboutBox.CysavexID>().Single();
-            Assert.Contains(typeof(ValbeNexMenuExtractorForm).Assembly.GetName().Version.ToString(), string.Join(" ", about.Controls.Cast<Control>().Select(c => c.Text)));
-            about.Close();
+            Ui.Test(() =>
+            {
+                Start();
+                Click("aboutToolStripMenuItem");
+                Form about = Application.OpenForms.OfType<AboutBox.CysavexID>().Single();
+                Assert.Contains(typeof(ValbeNexMenuExtractorForm).Assembly.GetName().Version.ToString(), string.Join(" ", about.Controls.Cast<Control>().Select(c => c.Text)));
+                about.Close();
 
-            form.g_cSettings.ExportSeparator = "#";
-            Click("exitToolStripMenuItem");
-            Assert.Contains("<ExportSeparator>#</ExportSeparator>", File.ReadAllText(Directory.GetFiles(folder, "settings.xml", SearchOption.AllDirectories).Single()));
+                form.g_cSettings.ExportSeparator = "#";
+                Click("exitToolStripMenuItem");
+                Assert.Contains("<ExportSeparator>#</ExportSeparator>", File.ReadAllText(Directory.GetFiles(folder, "settings.xml", SearchOption.AllDirectories).Single()));
+            });
         }
     }
 }

@@ -16,6 +16,41 @@ namespace Tests
     /// </summary>
     static class Ui
     {
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static Ui()
+        {
+            // One thread runs every window of the tests, and it is the first to use Windows
+            // Forms: what an Application.Exit posts (to the hidden parent window) lands in its
+            // queue, and the next pumping of messages takes it away.
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                Application.DoEvents();
+                foreach (Action action in work.GetConsumingEnumerable()) action();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs a test's body on the windows' thread.</summary>
+        public static void Test(Action body)
+        {
+            Exception failure = null;
+            using (System.Threading.ManualResetEventSlim done = new System.Threading.ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { failure = e; }
+                    finally { WaitFor(() => false, 100); done.Set(); }
+                });
+                done.Wait();
+            }
+            if (failure is TargetInvocationException) failure = failure.InnerException;
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
@@ -34,31 +69,61 @@ namespace Tests
         /// </summary>
         public static List<string> Run(Action action, Action<Form> answer = null)
         {
-            List<string> seen = new List<string>();
-            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            HashSet<Form> handled = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (Answering answering = new Answering(answer))
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (before.Contains(f) || handled.Contains(f) || !f.Visible || !f.Modal) continue;
-                    handled.Add(f);
-                    string text = MessageText(f);
-                    if (text != null) seen.Add(text);
-                    if (answer != null) answer(f); else f.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+                action();
+                return answering.Seen;
+            }
         }
 
-        /// <summary>Answers a message box with the given button.</summary>
+        /// <summary>Pumps the message loop until the condition holds; false after the timeout.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>Answers a message box with the given button, on the box's own thread.</summary>
         public static Action<Form> Answer(DialogResult result)
         {
-            return f => f.DialogResult = result;
+            return f => f.BeginInvoke((Action)(() => f.DialogResult = result));
+        }
+
+        /// <summary>While it lives, hands each new modal window to answer (default: OK).</summary>
+        public sealed class Answering : IDisposable
+        {
+            public readonly List<string> Seen = new List<string>();
+            private readonly HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            private readonly Timer timer = new Timer { Interval = 50 };
+
+            public Answering(Action<Form> answer = null)
+            {
+                answer = answer ?? Answer(DialogResult.OK);
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (before.Contains(f) || !f.Visible || !f.Modal) continue;
+                        before.Add(f);
+                        string text = MessageText(f);
+                        if (text != null) lock (Seen) Seen.Add(text);
+                        answer(f);
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
 
         public static string TempFolder()

@@ -358,7 +358,7 @@ namespace Bootloader
                             if (inputString[0] != 'G')
                                 continue;
 
-                            sqtpNumber = inputString.Substring(1).Replace("OK\r", "\0");
+                            sqtpNumber = inputString.Substring(1).Replace("OK\r", "");
 
                             this.BeginInvoke(new Action(() =>
                             {
