@@ -113,7 +113,8 @@ namespace Tests
                         before.Add(f);
                         string text = MessageText(f);
                         if (text != null) lock (Seen) Seen.Add(text);
-                        answer(f);
+                        // Handled after this tick, so that what it opens in turn is answered too.
+                        f.BeginInvoke((Action)(() => answer(f)));
                     }
                 };
                 timer.Start();

@@ -10,6 +10,8 @@ using Excel= Microsoft.Office.Interop.Excel;
 
 namespace Custom_Names_Tool
 {
+    using LID.OfficePlugins.Excel2007;
+
     /// <summary>
     /// Dialog that checks rows of transponder data on a worker thread as soon as it is shown. It
     /// drops invalid rows with a reason for each and exposes the kept rows through OutputDataTable.

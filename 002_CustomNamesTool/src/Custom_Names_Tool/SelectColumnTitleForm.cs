@@ -1,5 +1,4 @@
 using History_extractor_button;
-using ManageLIDStore;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.ComponentModel;
@@ -9,6 +8,8 @@ using System.Windows.Forms;
 
 namespace Custom_Names_Tool
 {
+    using LID.OfficePlugins.Excel2007;
+
     /// <summary>
     /// Form to select the column title row and the start of data row
     /// of the sheet that is uploaded.

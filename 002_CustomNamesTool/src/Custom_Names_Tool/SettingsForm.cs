@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Custom_Names_Tool {
+    using LID.OfficePlugins.Excel2007;
+
     public partial class SettingsForm : Form {
         private AppSettings g_oSettings;
 

@@ -59,6 +59,23 @@ namespace History_tool
 			return nRet;
 		}
 
+        [DllImport("HistoryExtractor.dll", EntryPoint = "GetReaderVersion")]
+        public static extern int GetReaderVersion(byte[] abyVersion, ref int bLength);
+
+        public int DllGetReaderVersion(ref string szVersion)
+        {
+            int nRet = 0;
+            byte[] szReaderVersion = new byte[255];
+            int nReaderVersionLength = 0;
+
+            if (GetReaderVersion(szReaderVersion, ref nReaderVersionLength) == 1)
+            {
+                szVersion = System.Text.Encoding.ASCII.GetString(szReaderVersion);
+                nRet = 1;
+            }
+            return nRet;
+        }
+
         public int DllGetHistory(ref String[] aszIdentifier, ref String[] aszType, ref String[] aszCode, ref String[] aszCustomName, ref String[] aszDate, ref String[] aszTime, ref String[] aszMenuFlow, ref String[] aszMenuResult, ref String[] aszSpecialFunction)
 		{
 			int iRes = 0; //result
@@ -130,6 +147,17 @@ namespace History_tool
         public Excel.Workbook GetActiveWorkBook()
         {
             return Application.ActiveWorkbook;
+        }
+
+        //Stop and restart redrawing Excel while the dialogs work on the sheets
+        public void DisableScreenUpdate()
+        {
+            Application.ScreenUpdating = false;
+        }
+
+        public void EnableScreenUpdate()
+        {
+            Application.ScreenUpdating = true;
         }
 
         //Switch to sheet with that name, if it exist

@@ -120,9 +120,29 @@ namespace History_extractor_button.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LID571___LID575_100x254 {
+        internal static System.Drawing.Bitmap LID571_LID575_100x254 {
             get {
                 object obj = ResourceManager.GetObject("LID571 + LID575 100x254", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap next {
+            get {
+                object obj = ResourceManager.GetObject("next", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap zandloper {
+            get {
+                object obj = ResourceManager.GetObject("zandloper", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using LID.LiveData;
 using Microsoft.Office.Interop.Excel;
 
 namespace LID.OfficePlugins.Excel2007
