@@ -66,14 +66,20 @@ namespace Tests
             Assert.True(On("wizPagWelcome"));
         }
 
-        /// <summary>Starts with a device, passes the communication test and selects an EHX file.</summary>
-        private void ToFileSelected(string version, int records = 3, string settings = "")
+        /// <summary>Starts with a device and passes the communication test.</summary>
+        private void ToSelectFilePage(string settings = "")
         {
             StartDevice(settings);
             Start();
             Assert.True(Ui.WaitFor(() => Get<bool>("m_deviceConnected")));
             Next();
             Assert.True(Ui.WaitFor(() => On("wizPagSelecUpgradeFile")));
+        }
+
+        /// <summary>Goes to the file selection and selects an EHX file.</summary>
+        private void ToFileSelected(string version, int records = 3, string settings = "")
+        {
+            ToSelectFilePage(settings);
             SelectFile(Ehx(version, records));
         }
 
@@ -96,11 +102,7 @@ namespace Tests
         {
             Ui.Test(() =>
             {
-                StartDevice();
-                Start();
-                Assert.True(Ui.WaitFor(() => Get<bool>("m_deviceConnected")));
-                Next();
-                Assert.True(Ui.WaitFor(() => On("wizPagSelecUpgradeFile")));
+                ToSelectFilePage();
                 Assert.Equal("L575V410R12", Get<LabelX>("lblCurrentFirmware").Text);
                 Assert.Equal("1A2B3C4D", Get<LabelX>("lblValidationCode").Text);
                 Assert.Equal(new[] { "V", "G" }, File.ReadAllLines(Log));
@@ -173,11 +175,7 @@ namespace Tests
         {
             Ui.Test(() =>
             {
-                StartDevice();
-                Start();
-                Assert.True(Ui.WaitFor(() => Get<bool>("m_deviceConnected")));
-                Next();
-                Assert.True(Ui.WaitFor(() => On("wizPagSelecUpgradeFile")));
+                ToSelectFilePage();
                 Assert.Equal("Record 1 of the EHX file is not hexadecimal", Assert.Single(SelectFile(Ehx("L575V410R12", 2, "00XY"))));
                 Assert.Equal("The EHX file has no firmware version line", Assert.Single(SelectFile(Ehx("00AA", 2))));
                 Assert.Equal("The EHX file holds no records", Assert.Single(SelectFile(Ehx("L575V410R12", 0))));
