@@ -160,9 +160,15 @@ namespace Tests
                 form.g_cSettings.ExportLineEnd = ";";
                 string[] lines = SaveCsv();
                 Assert.Equal(4, lines.Length);
-                Assert.Equal("\"Row number\";\"Identifier\";\"Transponder type\"", string.Join(";", lines[0].Split(';').Take(3)));
+                Assert.Equal("\"Row number\";\"Identifier\";\"Transponder type\";\"Transponder code\";\"Custom name\";\"Read date\";\"Read time\";\"Selected menu item\";\"Entered value\";\"Special function\";", lines[0]);
                 Assert.Equal("\"1\";\"ID2\";\"FDX-B\";\"982000999999999\";\"Cow 13\";\"2026-12-02\";\"11:30:00\";\"Main>Weight\";\"0\";\"Alarm\";", lines[1]);
                 Assert.EndsWith("\"Main>Treatment>Dose\";\"26\";\"None\";", lines[2]);
+
+                // Without row numbers, each caption still stands over its own value.
+                form.g_cSettings.ExportRowNumbers = false;
+                lines = SaveCsv();
+                Assert.Equal("\"Identifier\";\"Transponder type\"", string.Join(";", lines[0].Split(';').Take(2)));
+                Assert.Equal(lines[0].Split(';').Length, lines[1].Split(';').Length);
             });
         }
 
@@ -252,13 +258,24 @@ namespace Tests
             Ui.Test(() =>
             {
                 Start();
+                // The texts of a settings dialog's title and one of its controls.
+                string Dialog(string item, string control)
+                {
+                    string texts = null;
+                    Click(item, f => { texts = f.Text + "|" + Ui.Field<Control>(f, control).Text; f.Close(); });
+                    return texts;
+                }
                 Click("dutchToolStripMenuItem");
                 Assert.Equal("Downloaden", Get<Button>("DownloadMenuHistoryBtn").Text);
                 Assert.Equal("nl-NL", form.g_cSettings.Language);
+                Assert.Equal("CSV export instellingen|Items tussen aanhalingstekens", Dialog("settingsToolStripMenuItem", "QuotedCheck"));
+                Assert.Equal("Download instellingen|Ingegeven waarde in decimale notatie downloaden", Dialog("downloadSettingsToolStripMenuItem", "MenuResultDecimalCheck"));
                 File.Delete(reader);
                 Assert.StartsWith("De seriële poort bestaat niet", Assert.Single(Click("DownloadMenuHistoryBtn")));
                 Click("englishToolStripMenuItem");
                 Assert.Equal("Download", Get<Button>("DownloadMenuHistoryBtn").Text);
+                Assert.Equal("CSV export settings|Items between quotes", Dialog("settingsToolStripMenuItem", "QuotedCheck"));
+                Assert.Equal("Download settings|Download the entered value in decimal notation", Dialog("downloadSettingsToolStripMenuItem", "MenuResultDecimalCheck"));
             });
         }
 

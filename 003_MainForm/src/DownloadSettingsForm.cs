@@ -43,6 +43,7 @@ namespace MainForm
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DownloadSettingsForm));
             this.CompleteMenuFlowCheck = new System.Windows.Forms.CheckBox();
             this.MenuResultDecimalCheck = new System.Windows.Forms.CheckBox();
             this.OkBtn = new System.Windows.Forms.Button();
@@ -54,14 +55,14 @@ namespace MainForm
             this.CompleteMenuFlowCheck.Location = new System.Drawing.Point(12, 12);
             this.CompleteMenuFlowCheck.Size = new System.Drawing.Size(300, 20);
             this.CompleteMenuFlowCheck.Name = "CompleteMenuFlowCheck";
-            this.CompleteMenuFlowCheck.Text = "Download the complete menu flow";
+            resources.ApplyResources(this.CompleteMenuFlowCheck, "CompleteMenuFlowCheck");
             // 
             // MenuResultDecimalCheck
             // 
             this.MenuResultDecimalCheck.Location = new System.Drawing.Point(12, 38);
             this.MenuResultDecimalCheck.Size = new System.Drawing.Size(300, 20);
             this.MenuResultDecimalCheck.Name = "MenuResultDecimalCheck";
-            this.MenuResultDecimalCheck.Text = "Download the entered value in decimal notation";
+            resources.ApplyResources(this.MenuResultDecimalCheck, "MenuResultDecimalCheck");
             // 
             // OkBtn
             // 
@@ -69,7 +70,7 @@ namespace MainForm
             this.OkBtn.Location = new System.Drawing.Point(156, 70);
             this.OkBtn.Size = new System.Drawing.Size(75, 26);
             this.OkBtn.Name = "OkBtn";
-            this.OkBtn.Text = "OK";
+            resources.ApplyResources(this.OkBtn, "OkBtn");
             this.OkBtn.Click += new System.EventHandler(this.OkBtn_Click);
             // 
             // CancelBtn
@@ -78,7 +79,7 @@ namespace MainForm
             this.CancelBtn.Location = new System.Drawing.Point(237, 70);
             this.CancelBtn.Size = new System.Drawing.Size(75, 26);
             this.CancelBtn.Name = "CancelBtn";
-            this.CancelBtn.Text = "Cancel";
+            resources.ApplyResources(this.CancelBtn, "CancelBtn");
             // 
             // DownloadSettingsForm
             // 
@@ -94,7 +95,7 @@ namespace MainForm
             this.MinimizeBox = false;
             this.Name = "DownloadSettingsForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Download settings";
+            resources.ApplyResources(this, "$this");
             this.Shown += new System.EventHandler(this.DownloadSettingsForm_Shown);
             this.ResumeLayout(false);
         }

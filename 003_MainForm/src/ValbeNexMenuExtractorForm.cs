@@ -665,10 +665,10 @@ namespace MainForm
                             }
                         }
                         // Header captions follow the grid's column order and include only visible
-                        // columns.
+                        // columns, less column 8, whose value the data lines never write.
                         foreach (DataGridViewColumn c in MenuHistoryDataGrid.Columns)
                         {
-                            if  (c.Visible) { szItems.Add(c.HeaderText);}
+                            if  (c.Visible && c.Index != 8) { szItems.Add(c.HeaderText);}
                         }
                         
                         writeLine2CSV(sw, szItems, true);
