@@ -45,6 +45,17 @@ namespace Tests
 
         private static void Click(Form form, string button) { Ui.Field<Button>(form, button).PerformClick(); }
 
+        /// <summary>Clicks the title-row and data-row spinners down three times; their values then.</summary>
+        private static decimal[] SpinDown(Form form)
+        {
+            return new[] { "updownColumnTitleOffset", "updownDataOffset" }.Select(name =>
+            {
+                NumericUpDown spinner = Ui.Field<NumericUpDown>(form, name);
+                for (int i = 0; i < 3; i++) spinner.DownButton();
+                return spinner.Value;
+            }).ToArray();
+        }
+
         [Fact]
         public void AddInStartsWithTheWorkbooksApplication()
         {
@@ -92,9 +103,11 @@ namespace Tests
                 SettingsForm dialog = new SettingsForm { Settings = settings };
                 string[] sheets = null;
                 bool openAfterErrors = false;
+                decimal[] lowest = null;
                 List<string> messages = Show(dialog, f =>
                 {
                     sheets = Ui.Field<ComboBox>(f, "cmbFixedSheet").Items.Cast<string>().ToArray();
+                    lowest = SpinDown(f);
                     Ui.Field<CheckBox>(f, "chkPasswordProtected").Checked = true;
                     Click(f, "OkBtn");
                     Ui.Field<CheckBox>(f, "chkPasswordProtected").Checked = true;
@@ -116,6 +129,7 @@ namespace Tests
                     Click(f, "OkBtn");
                 });
                 Assert.Equal(new[] { "Cows", "Other" }, sheets);
+                Assert.Equal(new[] { 1m, 1m }, lowest);
                 Assert.Equal(new[] { "No password entered!", "Passwords do not match!", "Please select a sheet to upload!", "No colums selected to download from the reader!\rPlease select at least 1 column to proceed" }, messages);
                 Assert.True(openAfterErrors);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
@@ -136,11 +150,16 @@ namespace Tests
                 addIn.SwitchToSheet("Other");
                 LidSettings settings = new LidSettings { UploadAllwaysSameSheet = true, SameSheetName = "Cows", StartOfDataRowNumber = 2 };
                 SelectColumnTitleForm dialog = new SelectColumnTitleForm(settings);
+                decimal[] lowest = null;
                 Show(dialog, f =>
                 {
                     Assert.True(Ui.WaitFor(() => Ui.Field<Button>(f, "OkBtn").Enabled));
+                    // Below the first row the grid has no title row to read: the dialog ends.
+                    try { lowest = SpinDown(f); } catch (IndexOutOfRangeException) { f.Close(); return; }
+                    Ui.Field<NumericUpDown>(f, "updownDataOffset").Value = 3;
                     Click(f, "OkBtn");
                 });
+                Assert.Equal(new[] { 1m, 1m }, lowest);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal("Other", settings.CurrentSheetName);
                 Assert.False(excel.ScreenUpdating);
@@ -196,6 +215,17 @@ namespace Tests
                 Assert.Contains("Unknown, 1234567890, Bella: Incorrect transponder type indication. Line Removed", removed);
                 Assert.Contains("Trovan Unique, 0123456789, A name that is far too long for the reader: Incorrect custom name length: 42, maximum length is 30. Line Removed", removed);
                 Assert.Equal(new[] { "ISO FDX-B Animal Decimal", "PSK 1" }, kept.Rows.Cast<DataRow>().Select(r => r["Transponder type"]));
+
+                // Rows of a blank type go without a word, and the checks go on with the next row.
+                DataTable table = new DataTable();
+                foreach (string column in new[] { "Transponder type", "Transponder code", "Custom name" }) table.Columns.Add(column);
+                table.Rows.Add("", "", "");
+                table.Rows.Add("PSK 1", "0123456789", "Rosie");
+                table.Rows.Add("", "5555555555", "Nobody");
+                table.Rows.Add("PSK 2", "9876543210", "Clara");
+                CheckRowsForm check = new CheckRowsForm(new LidSettings()) { InDataTable = table };
+                Assert.Empty(Show(check, f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); }));
+                Assert.Equal(new[] { "Rosie", "Clara" }, check.OutputDataTable.Rows.Cast<DataRow>().Select(r => r["Custom name"]));
             });
         }
 

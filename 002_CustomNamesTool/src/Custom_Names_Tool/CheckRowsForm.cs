@@ -363,13 +363,13 @@ namespace Custom_Names_Tool
                 /*Check trasnponder types for correct lenght*/
                 switch ((dt.Rows[i]["Transponder type"].ToString()).ToUpper())
                 {
-                    // A blank type is the only case that deletes the row inside the switch, before
-                    // the length and name checks.
+                    // A blank type is the only case that deletes the row inside the switch, then
+                    // goes on with the next row, skipping the length and name checks.
                     case ""://Delete it
                         Correct_length = 0;
                         dt.Rows[i].Delete();
                         i--;
-                        break;
+                        continue;
                     case "PSK 1":
                         Correct_length = 10;
                         dt.Rows[i]["Transponder type"] = "PSK 1";
