@@ -28,12 +28,9 @@ namespace Tests
         {
             Ui.Test(() =>
             {
+                if (form != null) Get<UsbCdcCommunication>("m_usbCdc").Stop();
                 foreach (Process device in devices.Where(d => !d.HasExited)) Stop(device);
-                if (form != null)
-                {
-                    Get<UsbCdcCommunication>("m_usbCdc").Stop();
-                    form.Dispose();
-                }
+                if (form != null) form.Dispose();
             });
         }
 
@@ -139,8 +136,8 @@ namespace Tests
                     Assert.Equal("You can only upgrade 1 unit at a time. Please connect just one unit and restart the wizard", answering.Seen[0]);
                     Assert.Equal("Are you sure to quit the bootloader wizard?", answering.Seen[1]);
                 }
-                Stop(second);
                 Get<UsbCdcCommunication>("m_usbCdc").Stop();
+                Stop(second);
 
                 using (Ui.Answering answering = new Ui.Answering(Ui.Answer(DialogResult.Yes)))
                 {

@@ -10,8 +10,9 @@ namespace Bootloader
     /// <summary>
     /// Watches, through WMI, for serial ports whose USB device has one of the given VID/PIDs,
     /// raises the add/remove/none events as devices come and go, and talks to the port while
-    /// exactly one device is connected. Received data is read here and handed on through
-    /// OnDataReceived with the SerialPort as sender.
+    /// exactly one device is connected. The device events are raised on the thread that called
+    /// Start (through its SynchronizationContext, where it has one). Received data is read here
+    /// and handed on through OnDataReceived, on the watcher thread, with the SerialPort as sender.
     /// </summary>
     public class UsbCdcCommunication
     {
@@ -44,6 +45,7 @@ namespace Bootloader
         private SerialPort m_serialPort;
         private Thread m_watcher;
         private volatile bool m_running;
+        private SynchronizationContext m_context;
         private string m_lastCommand = "";
 
         public UsbCdcCommunication(List<UsbCdcVidPid> vidPids)
@@ -54,6 +56,7 @@ namespace Bootloader
         public void Start()
         {
             m_running = true;
+            m_context = SynchronizationContext.Current;
             m_watcher = new Thread(Watch);
             m_watcher.IsBackground = true;
             m_watcher.Start();
@@ -150,19 +153,32 @@ namespace Bootloader
                 }
                 if (OnAddCdcDevice != null)
                 {
-                    OnAddCdcDevice(ports.Count, added);
+                    Raise(() => OnAddCdcDevice(ports.Count, added));
                 }
             }
             if (ports.Count == 0 && (first || removed.Length > 0))
             {
                 if (OnNoCdcDevice != null)
                 {
-                    OnNoCdcDevice();
+                    Raise(() => OnNoCdcDevice());
                 }
             }
             else if (removed.Length > 0 && OnRemoveCdcDevice != null)
             {
-                OnRemoveCdcDevice(ports.Count, removed);
+                Raise(() => OnRemoveCdcDevice(ports.Count, removed));
+            }
+        }
+
+        /// <summary>Raises a device event on Start's thread and waits until it is handled.</summary>
+        private void Raise(Action raise)
+        {
+            if (m_context == null)
+            {
+                raise();
+            }
+            else
+            {
+                m_context.Send(state => raise(), null);
             }
         }
 
