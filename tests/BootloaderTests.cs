@@ -156,14 +156,17 @@ namespace Tests
             Ui.Test(() =>
             {
                 StartDevice("version=L999V410R12");
-                using (Ui.Answering answering = new Ui.Answering())
-                {
-                    Start();
-                    Assert.True(Ui.WaitFor(() => Get<bool>("m_deviceConnected")));
-                    Next();
-                    Assert.True(Ui.WaitFor(() => answering.Seen.Count > 0));
-                    Assert.Equal("Unsupported firmware version: L999V410R12", answering.Seen[0]);
-                }
+                Start();
+                Assert.True(Ui.WaitFor(() => Get<bool>("m_deviceConnected")));
+                Next();
+                // The worker shows the box and then runs Application.Exit, which destroys the
+                // windows from its own thread: handling window messages here meanwhile can hang
+                // Mono, so this thread only waits until the wizard is disposed.
+                Form box = null;
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => { lock (Application.OpenForms) box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal); return box != null; }, 20000));
+                Assert.Equal("Unsupported firmware version: L999V410R12", Ui.MessageText(box));
+                Ui.Answer(DialogResult.OK)(box);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => form.IsDisposed, 20000));
             });
         }
 

@@ -107,7 +107,9 @@ namespace Tests
                 answer = answer ?? Answer(DialogResult.OK);
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    List<Form> forms;
+                    lock (Application.OpenForms) forms = Application.OpenForms.Cast<Form>().ToList();
+                    foreach (Form f in forms)
                     {
                         if (before.Contains(f) || !f.Visible || !f.Modal) continue;
                         before.Add(f);
