@@ -163,7 +163,7 @@ namespace Tests
                 // windows from its own thread: handling window messages here meanwhile can hang
                 // Mono, so this thread only waits until the wizard is disposed.
                 Form box = null;
-                Assert.True(System.Threading.SpinWait.SpinUntil(() => { lock (Application.OpenForms) box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal); return box != null; }, 20000));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => (box = Ui.OpenForms().FirstOrDefault(f => f.Visible && f.Modal)) != null, 20000));
                 Assert.Equal("Unsupported firmware version: L999V410R12", Ui.MessageText(box));
                 Ui.Answer(DialogResult.OK)(box);
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => form.IsDisposed, 20000));

@@ -89,6 +89,12 @@ namespace Tests
             return true;
         }
 
+        /// <summary>A copy of the open forms, taken under their lock: Mono adds a worker thread's message box from that thread.</summary>
+        public static List<Form> OpenForms()
+        {
+            lock (Application.OpenForms) return Application.OpenForms.Cast<Form>().ToList();
+        }
+
         /// <summary>Answers a message box with the given button, on the box's own thread.</summary>
         public static Action<Form> Answer(DialogResult result)
         {
@@ -107,9 +113,7 @@ namespace Tests
                 answer = answer ?? Answer(DialogResult.OK);
                 timer.Tick += (s, e) =>
                 {
-                    List<Form> forms;
-                    lock (Application.OpenForms) forms = Application.OpenForms.Cast<Form>().ToList();
-                    foreach (Form f in forms)
+                    foreach (Form f in OpenForms())
                     {
                         if (before.Contains(f) || !f.Visible || !f.Modal) continue;
                         before.Add(f);
