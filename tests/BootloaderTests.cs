@@ -94,12 +94,15 @@ namespace Tests
             return Ui.Run(() => form.GetType().GetMethod("openBootloaderFileDialog_FileOk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { dialog, new CancelEventArgs() }));
         }
 
-        [Fact]
-        public void ConnectedDeviceGoesFromWelcomeThroughTheCommunicationTest()
+        [Theory]
+        [InlineData("")]
+        [InlineData("split=3")] // answers that arrive in two pieces
+        [InlineData("lf=1")] // answers after a line feed
+        public void ConnectedDeviceGoesFromWelcomeThroughTheCommunicationTest(string settings)
         {
             Ui.Test(() =>
             {
-                ToSelectFilePage();
+                ToSelectFilePage(settings);
                 Assert.Equal("L575V410R12", Get<LabelX>("lblCurrentFirmware").Text);
                 Assert.Equal("1A2B3C4D", Get<LabelX>("lblValidationCode").Text);
                 Assert.Equal(new[] { "V", "G" }, File.ReadAllLines(Log));
@@ -219,12 +222,14 @@ namespace Tests
             });
         }
 
-        [Fact]
-        public void BootloadSendsEveryRecordAndCompletes()
+        [Theory]
+        [InlineData("summary=211")]
+        [InlineData("summary=211 split=3")] // the command summary's digits after its marker
+        public void BootloadSendsEveryRecordAndCompletes(string settings)
         {
             Ui.Test(() =>
             {
-                ToFileSelected("L575V410R12", 507, "summary=211");
+                ToFileSelected("L575V410R12", 507, settings);
                 Assert.True(On("wizPagProceedUpdate"));
                 Next();
                 Assert.True(Ui.WaitFor(() => On("wizPagBootloadCompleted"), 60000));

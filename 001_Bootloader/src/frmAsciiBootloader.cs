@@ -54,6 +54,7 @@ namespace Bootloader
         private UsbCdcCommunication m_usbCdc;
         private bool m_deviceConnected;
         private string m_receivedData;
+        private readonly object m_receivedDataLock = new object();
         private System.Windows.Forms.Timer checkDeviceConnected;
         private bool done;
 
@@ -169,7 +170,10 @@ namespace Bootloader
         void m_usbCdc_OnDataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             SerialPort sp = (SerialPort)sender;
-            m_receivedData += sp.ReadExisting();
+            lock (m_receivedDataLock)
+            {
+                m_receivedData += sp.ReadExisting();
+            }
         }
 
         private void wizPagCommunication_AfterPageDisplayed(object sender, DevComponents.DotNetBar.WizardPageChangeEventArgs e)
@@ -259,7 +263,11 @@ namespace Bootloader
 
             while (!bgwTestCommuncation.CancellationPending && (eState != TEST_COMMUNICATION_STATEMACHINE.ERROR) && (eState != TEST_COMMUNICATION_STATEMACHINE.DONE))
             {
-                inputString += m_receivedData;
+                lock (m_receivedDataLock)
+                {
+                    inputString += m_receivedData;
+                    m_receivedData = "";
+                }
                 switch (eState)
                 {
                     case TEST_COMMUNICATION_STATEMACHINE.TEST_AND_OPEN_COMPORT:
@@ -356,7 +364,10 @@ namespace Bootloader
                         if (inputString.Length > 0 && inputString.Contains('\r'))
                         {
                             if (inputString[0] != 'G')
+                            {
+                                inputString = inputString.Substring(1);
                                 continue;
+                            }
 
                             sqtpNumber = inputString.Substring(1).Replace("OK\r", "");
 
@@ -411,6 +422,8 @@ namespace Bootloader
                         break;
                 }
             }
+            // The wizard goes on only when the test is done: not on an error, nor when cancelled.
+            e.Cancel = eState != TEST_COMMUNICATION_STATEMACHINE.DONE;
         }
 
         private void wizPagTestCommunication_AfterPageDisplayed(object sender, DevComponents.DotNetBar.WizardPageChangeEventArgs e)
@@ -449,7 +462,7 @@ namespace Bootloader
 
         private void bgwTestCommuncation_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!bgwTestCommuncation.CancellationPending)
+            if (!e.Cancelled)
             {
                 wizPagTestCommunication.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
                 wizBootloader.NavigateNext();
@@ -492,7 +505,7 @@ namespace Bootloader
             }
             if (okToPostpone)
             {
-                wizPagTestCommunication.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+                wizPagSelecUpgradeFile.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
                 wizBootloader.NavigateNext();
             }
         }
@@ -634,7 +647,11 @@ namespace Bootloader
             bootloaderWatchDog.Start();
             while (!bgwBootloader.CancellationPending && !bBootloaderDone && !done)
             {
-                inputString  += m_receivedData; 
+                lock (m_receivedDataLock)
+                {
+                    inputString += m_receivedData;
+                    m_receivedData = "";
+                }
                 if (!watchDog.IsRunning)
                     watchDog.Start();
                     switch (eState)
@@ -886,7 +903,7 @@ namespace Bootloader
                             }
                             break;
                         case BOOTLOADER_STATEMACHINE.WAIT_COMMAND_SUM_COMMAND:
-                            if (inputString.Contains("vCS"))
+                            if (inputString.Contains("vCS") && inputString.Contains("OK\r"))
                             {
                                 string param = inputString.Substring(0).Replace("OK\r", "");
                                 string part1 = param.Split('S')[1].Substring(0);

@@ -6,8 +6,10 @@
  *
  *   cdcdevice folder=<WMI_DEVICES folder> [vid=04D8] [pid=FF97] [version=L575V410R12]
  *             [code=1A2B3C4D] [summary=211] [refuse=<record number>] [log=<file>]
+ *             [split=<n>] [lf=1]
  *
- * Protocol (every message ends in '\r', each answer is written in one piece):
+ * Protocol (every message ends in '\r', each answer is written in one piece; with split=<n> in
+ * two, its first n bytes and 20 ms later the rest; with lf=1 a line feed goes before it):
  *   V -> V<version>OK   G -> G<code>OK   I0, I1, I2 -> I0OK, I1OK, I2OK
  *   I<record> -> IOK for a record of hex digits (but NO for record number <refuse>), else NO
  *   U<code> -> NO (no upgrade code is ever accepted)   v -> vCS<summary>OK
@@ -72,6 +74,8 @@ int main(int argc, char **argv)
     const char *summary = setting(argc, argv, "summary", "211");
     const char *log_name = setting(argc, argv, "log", NULL);
     long refuse = atol(setting(argc, argv, "refuse", "0"));
+    size_t split = (size_t)atol(setting(argc, argv, "split", "0"));
+    int lf = atoi(setting(argc, argv, "lf", "0"));
     char command[8192], answer[256], temporary[4096];
     size_t length = 0;
     long records = 0;
@@ -138,6 +142,14 @@ int main(int argc, char **argv)
             snprintf(answer, sizeof answer, all_digits(command + 1) ? "OK\r" : "NO\r");
         else
             snprintf(answer, sizeof answer, "NO\r");
+        if (lf && write(master, "\n", 1) < 0)
+            perror("write");
+        if (split > 0 && split < strlen(answer)) {
+            if (write(master, answer, split) < 0)
+                perror("write");
+            usleep(20000);
+            memmove(answer, answer + split, strlen(answer + split) + 1);
+        }
         if (write(master, answer, strlen(answer)) < 0)
             perror("write");
     }
