@@ -44,6 +44,7 @@ namespace Tests
         }
 
         private static void Click(Form form, string button) { Ui.Field<Button>(form, button).PerformClick(); }
+        private static string[] Names(DataTable table) { return table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray(); }
 
         /// <summary>Clicks the title-row and data-row spinners down three times; their values then.</summary>
         private static decimal[] SpinDown(Form form)
@@ -163,9 +164,25 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal("Other", settings.CurrentSheetName);
                 Assert.False(excel.ScreenUpdating);
-                Assert.Equal(new[] { "Transponder type", "Transponder code", "Custom name" }, dialog.OutputDataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "Transponder type", "Transponder code", "Custom name" }, Names(dialog.OutputDataTable));
                 Assert.Equal(5, dialog.OutputDataTable.Rows.Count);
                 Assert.Equal(new object[] { "psk 1", "0123456789", "Rosie" }, dialog.OutputDataTable.Rows[0].ItemArray);
+
+                // A title row past the last row, or a title that another column has, leaves the default name.
+                excel.ActiveWorkbook.Add("Twice", new List<string[]> { new[] { "Transponder type", "Name", "Name" }, new[] { "PSK 1", "0123456789", "Rosie" } });
+                addIn.SwitchToSheet("Twice");
+                dialog = new SelectColumnTitleForm(new LidSettings());
+                string[] pastLastRow = null;
+                Show(dialog, f =>
+                {
+                    if (!Ui.WaitFor(() => Ui.Field<Button>(f, "OkBtn").Enabled)) { f.Close(); return; }
+                    try { Ui.Field<NumericUpDown>(f, "updownColumnTitleOffset").Value = 3; } catch (IndexOutOfRangeException) { f.Close(); return; }
+                    pastLastRow = Names(dialog.OutputDataTable);
+                    Ui.Field<NumericUpDown>(f, "updownColumnTitleOffset").Value = 1;
+                    Click(f, "OkBtn");
+                });
+                Assert.Equal(new[] { "Column1", "Column2", "Column3" }, pastLastRow);
+                Assert.Equal(new[] { "Transponder type", "Name", "Column3" }, Names(dialog.OutputDataTable));
             });
         }
 
@@ -223,9 +240,19 @@ namespace Tests
                 table.Rows.Add("PSK 1", "0123456789", "Rosie");
                 table.Rows.Add("", "5555555555", "Nobody");
                 table.Rows.Add("PSK 2", "9876543210", "Clara");
+                table.Rows.Add("ISO FDX-B Animal Decimal", "0982000123456789 ", "Daisy");
                 CheckRowsForm check = new CheckRowsForm(new LidSettings()) { InDataTable = table };
                 Assert.Empty(Show(check, f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); }));
-                Assert.Equal(new[] { "Rosie", "Clara" }, check.OutputDataTable.Rows.Cast<DataRow>().Select(r => r["Custom name"]));
+                Assert.Equal(new[] { "Rosie", "Clara", "Daisy" }, check.OutputDataTable.Rows.Cast<DataRow>().Select(r => r["Custom name"]));
+                Assert.Equal("0982000123456789", check.OutputDataTable.Rows[2]["Transponder code"]);
+
+                // A table without the three column names holds no valid data.
+                table = new DataTable();
+                foreach (string column in new[] { "Type", "Code", "Name" }) table.Columns.Add(column);
+                table.Rows.Add("PSK 1", "0123456789", "Rosie");
+                check = new CheckRowsForm(new LidSettings()) { InDataTable = table };
+                Assert.Equal("No valid data found in current sheet", Assert.Single(Show(check, f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); })));
+                Assert.NotEqual(DialogResult.OK, check.DialogResult);
             });
         }
 

@@ -351,14 +351,20 @@ namespace Custom_Names_Tool
             int Length=0, Correct_length=0, percentage, i;
             for (i = 0; i < dt.Rows.Count; i++)
             {
+                // A dialog closed while checking gets no result.
+                if (bgwDoCheckRows.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 Valid = true;
                 Error = "";
                 dt.Rows[i].BeginEdit();
                 /*Get transponder code lenght*/
                 String code = dt.Rows[i]["Transponder code"].ToString().TrimEnd(' ');
                 // Length ignores spaces at both ends but counts inner spaces and any other
-                // whitespace, and is taken before the replacements below. For a decimal type, "
-                // 1234" gives Length 4 while the stored code becomes "001234".
+                // whitespace, and is taken before the replacements below. A decimal type stores
+                // the same trimmed code, so " 12 34 " gives Length 5 and the stored code "12034".
                 Length = code.TrimStart(' ').Length;
                 /*Check trasnponder types for correct lenght*/
                 switch ((dt.Rows[i]["Transponder type"].ToString()).ToUpper())
@@ -384,10 +390,9 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RW INDUSTRIAL DECIMAL":
                         Correct_length = 16;
-                        // Every space in the raw cell becomes a zero, leading ones included, while
-                        // the length check still uses the trimmed value measured above. The other
-                        // decimal types follow the same rule.
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        // Every inner space becomes a zero in the trimmed value whose length was
+                        // measured above. The other decimal types follow the same rule.
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RW Industrial Decimal";
                         break;
                     case "ISO HDX RW ANIMAL HEXADECIMAL":
@@ -396,7 +401,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RW ANIMAL DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RW Animal Decimal";
                         break;
                     case "ISO HDX RW ANIMAL COUNTRY":
@@ -409,7 +414,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RW BDE DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RW BDE Decimal";
                         break;
                     case "TROVAN UNIQUE":
@@ -422,7 +427,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RO INDUSTRIAL DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RO Industrial Decimal";
                         break;
                     case "ISO HDX RO ANIMAL HEXADECIMAL":
@@ -431,7 +436,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RO ANIMAL DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RO Animal Decimal";
                         break;
                     case "ISO HDX RO ANIMAL COUNTRY":
@@ -444,7 +449,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO HDX RO BDE DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO HDX RO BDE Decimal";
                         break;
                     case "TROVAN FLEX 3 BLOCKS":
@@ -465,7 +470,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO FDX-B INDUSTRIAL DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO FDX-B Industrial Decimal";
                         break;
                     case "ISO FDX-B ANIMAL HEXADECIMAL":
@@ -474,7 +479,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO FDX-B ANIMAL DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO FDX-B Animal Decimal";
                         break;
                     case "ISO FDX-B ANIMAL COUNTRY":
@@ -487,7 +492,7 @@ namespace Custom_Names_Tool
                         break;
                     case "ISO FDX-B BDE DECIMAL":
                         Correct_length = 16;
-                        dt.Rows[i]["Transponder code"] = dt.Rows[i]["Transponder code"].ToString().Replace(' ', '0');
+                        dt.Rows[i]["Transponder code"] = code.TrimStart(' ').Replace(' ', '0');
                         dt.Rows[i]["Transponder type"] = "ISO FDX-B BDE Decimal";
                         break;
                     case "FECAVA":
@@ -584,7 +589,10 @@ namespace Custom_Names_Tool
 
         private void bgwDoGenerateTable_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            SetDataTable((DataTable)e.Result);
+            if (e.Cancelled) return;
+            // A check that failed, such as on a table without the three column names, found no
+            // valid data.
+            SetDataTable(e.Error != null ? new DataTable() : (DataTable)e.Result);
         }
         #endregion
     }

@@ -139,11 +139,12 @@ namespace Custom_Names_Tool
                 foreach (DataColumn item in g_dtVisual.Columns)
                 {
                     // The up-down value is 1-based and the row index is 0-based, so title row 1
-                    // reads Rows[0]. Empty title cells keep the default column name. A title equal
-                    // to an existing column name makes the column collection throw.
-                    if (g_dt.Rows[(int)updownColumnTitleOffset.Value - 1][index].ToString() != "")
+                    // reads Rows[0]. Empty title cells, a title row past the last row and a title
+                    // that another column already has keep the default column name.
+                    string title = (int)updownColumnTitleOffset.Value <= g_dt.Rows.Count ? g_dt.Rows[(int)updownColumnTitleOffset.Value - 1][index].ToString() : "";
+                    if (title != "" && !g_dtVisual.Columns.Contains(title))
                     {
-                        item.ColumnName = g_dt.Rows[(int)updownColumnTitleOffset.Value - 1][index].ToString();                        
+                        item.ColumnName = title;
                     }
                     index++;
                 }
@@ -216,6 +217,12 @@ namespace Custom_Names_Tool
 
                 foreach (int row in Enumerable.Range(1, nRowCount))
                 {
+                    // A dialog closed while reading gets no table.
+                    if (bgwDoGenerateTable.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     System.Data.DataRow x = dt.Rows.Add(Enumerable.Range(1, nColumns)
                                 .Select((int c) => 
                                 {
@@ -315,6 +322,7 @@ namespace Custom_Names_Tool
 
         private void bgwDoGenerateTable_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled) return;
             SetDataTable((DataTable)e.Result);
 
             EnableOkButton();
