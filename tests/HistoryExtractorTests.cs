@@ -185,6 +185,13 @@ namespace Tests
                 Assert.Equal(2, lines.Length);
                 // The second row of ID1 is on the same menu level, so its step replaces the first one's.
                 Assert.Equal("ID1;HDX;982000123456789;Cow 12;2026-12-01;10:00:01;Main>Treatment>Days;FF", lines[1]);
+
+                // Without the special function, and then without the entered value too, only the step goes.
+                DataGridView grid = Get<DataGridView>("MenuHistoryDataGrid");
+                grid.Columns[9].Visible = false;
+                Assert.Equal("ID1;HDX;982000123456789;Cow 12;2026-12-01;10:00:01;Main>Treatment>Days;FF", SaveCsv()[1]);
+                grid.Columns[7].Visible = false;
+                Assert.Equal("ID1;HDX;982000123456789;Cow 12;2026-12-01;10:00:01;Main>Treatment>Days", SaveCsv()[1]);
             });
         }
 

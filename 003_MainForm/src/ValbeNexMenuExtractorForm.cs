@@ -635,21 +635,22 @@ namespace MainForm
             g_nRowNumber = 1;
             if (MenuHistoryDataGrid.RowCount > 0)
             {
+                StreamWriter sw = null;
                 try
                 {
                     
-                    StreamWriter sw = new StreamWriter( saveCSVFileDialog.FileName, false );                                    
+                    sw = new StreamWriter( saveCSVFileDialog.FileName, false );                                    
                     List<string> szItems = new List<string>();
                     List<int> originalMenuLevel = new List<int>();
 
                     Boolean matchedLastItem = false;
                     DataGridViewRow nextRow;
 
-                    // The export walks rows in the grid's displayed order after these sorts.
-                    // Matching only compares neighbouring rows, so only adjacent rows with equal
-                    // column 0 merge. The new order also stays on screen.
-                    MenuHistoryDataGrid.Sort(MenuHistoryDataGrid.Columns[5], ListSortDirection.Descending);
-                    MenuHistoryDataGrid.Sort(MenuHistoryDataGrid.Columns[4], ListSortDirection.Descending);
+                    // The export walks rows in the grid's displayed order after this sort, newest
+                    // date first and within a date newest time first. Matching only compares
+                    // neighbouring rows, so only adjacent rows with equal column 0 merge. The new
+                    // order also stays on screen.
+                    menuHistoryBindingSource.Sort = MenuHistoryDataGrid.Columns[4].DataPropertyName + " DESC, " + MenuHistoryDataGrid.Columns[5].DataPropertyName + " DESC";
                     
                     if ( g_cSettings.ExportColomnHeader )
                     {
@@ -778,9 +779,9 @@ namespace MainForm
                             // point is the earliest repeat of that level.
                             foreach (int i in originalMenuLevel)
                             {
-                                // Count - 2, Count - 3 and Count - 4 are columns 8, 7 and 6 only
-                                // while the grid has exactly 10 columns. Adding a column after
-                                // SpecialFunction shifts all three.
+                                // Count - 1, Count - 2, Count - 3 and Count - 4 are columns 9, 8, 7
+                                // and 6 only while the grid has exactly 10 columns. Adding a column
+                                // after SpecialFunction shifts all four.
                                 if ((Convert.ToInt32(r.Cells[r.Cells.Count - 2].Value) == i)  && newStep == false)
                                 {
                                     mergePoint = ignoreThisIndex;
@@ -790,26 +791,30 @@ namespace MainForm
                             }
                             if (newStep)
                             {
+                                // The first row's column 9 item follows its level's items, so it
+                                // goes with that level when the first row's level (column 8
+                                // visible) is the merge point.
+                                int special = (mergePoint == 0 && r.Cells[r.Cells.Count - 2].Visible && r.Cells[r.Cells.Count - 1].Visible) ? 1 : 0;
                                 if ((r.Cells[r.Cells.Count - 4].Visible) && (r.Cells[r.Cells.Count - 3].Visible))
                                 {
                                     // Both column 6 and column 7 are visible, so each merged level
-                                    // added two items. The range from two items before
-                                    // CurrentMenuPoint to the end is dropped. Example: 10 items, 3
-                                    // levels, mergePoint 1 gives CurrentMenuPoint 8 and addIndex
-                                    // 2, so RemoveRange(6, 4) keeps items 0 to 5.
-                                    int CurrentMenuPoint = szItems.Count - originalMenuLevel.Count + mergePoint;
+                                    // added two items. From CurrentMenuPoint to the end is dropped.
+                                    // Example: 11 items, 3 levels, mergePoint 1 gives
+                                    // CurrentMenuPoint 7 and addIndex 4, so RemoveRange(7, 4)
+                                    // keeps items 0 to 6.
+                                    int CurrentMenuPoint = szItems.Count - 2 * (originalMenuLevel.Count - mergePoint) - special;
                                     int addIndex = szItems.Count - CurrentMenuPoint;
-                                    szItems.RemoveRange(CurrentMenuPoint - 2, addIndex + 2);
+                                    szItems.RemoveRange(CurrentMenuPoint, addIndex);
                                 }
                                 else if ((r.Cells[r.Cells.Count - 4].Visible) || ((r.Cells[r.Cells.Count - 3].Visible)))
                                 {
                                     // Only one of columns 6 and 7 is visible, so one item is
-                                    // dropped per level. Example: 8 items, 3 levels, mergePoint 1
-                                    // gives CurrentMenuPoint 6 and addIndex 2, so RemoveRange(5,
-                                    // 3) keeps items 0 to 4.
-                                    int CurrentMenuPoint = szItems.Count - originalMenuLevel.Count + mergePoint;
+                                    // dropped per level. Example: 9 items, 3 levels, mergePoint 1
+                                    // gives CurrentMenuPoint 7 and addIndex 2, so RemoveRange(7,
+                                    // 2) keeps items 0 to 6.
+                                    int CurrentMenuPoint = szItems.Count - (originalMenuLevel.Count - mergePoint) - special;
                                     int addIndex = szItems.Count - CurrentMenuPoint;
-                                    szItems.RemoveRange(CurrentMenuPoint - 1, addIndex + 1);
+                                    szItems.RemoveRange(CurrentMenuPoint, addIndex);
                                 }
 
                                 // Levels from the merge point on are discarded, so the next line
@@ -856,6 +861,8 @@ namespace MainForm
                 }
                 catch (Exception ex)
                 {
+                    // An export that failed halfway still releases the file.
+                    if (sw != null) sw.Close();
                     MessageBox.Show(ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -1268,17 +1275,22 @@ namespace MainForm
         {
             //reset alle g_cSettings naar lege waarde
             g_cSettings = new AppSettings();
+            FileStream fs = null;
  
             try
             {
-                FileStream fs = new FileStream(g_szPath + g_szFilename, FileMode.Open);
+                fs = new FileStream(g_szPath + g_szFilename, FileMode.Open);
                 XmlTextReader reader = new XmlTextReader(fs);
                 reader.XmlResolver = null;
                
                 g_cSettings = (AppSettings)ser.Deserialize(reader);
                 reader.Close();
             }
-            catch { }
+            catch
+            {
+                // A file that does not read as settings is released, so saving can replace it.
+                if (fs != null) fs.Close();
+            }
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
