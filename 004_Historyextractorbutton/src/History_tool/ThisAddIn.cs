@@ -53,7 +53,7 @@ namespace History_tool
 
 			if(GetDllVersion(szDllVersion, ref nDllVersionLength) == 1)
 			{	
-				szVersion = System.Text.Encoding.ASCII.GetString(szDllVersion);
+				szVersion = System.Text.Encoding.ASCII.GetString(szDllVersion, 0, nDllVersionLength);
 				nRet = 1;
 			}
 			return nRet;
@@ -70,7 +70,7 @@ namespace History_tool
 
             if (GetReaderVersion(szReaderVersion, ref nReaderVersionLength) == 1)
             {
-                szVersion = System.Text.Encoding.ASCII.GetString(szReaderVersion);
+                szVersion = System.Text.Encoding.ASCII.GetString(szReaderVersion, 0, nReaderVersionLength);
                 nRet = 1;
             }
             return nRet;
@@ -103,9 +103,9 @@ namespace History_tool
                 iRes = GetHistory(szIdentifier, szType, szCode, szDate, szTime, szMenuFlow, szMenuResult, szSpecialFunction, szCustomCode,
                     ref nIdentifierLength, ref nTypeLength, ref nCodeLength, ref nDateLength, ref nTimeLength, ref nMenuLength, ref nResultLength, ref nSpecialFunctionLength, ref nCustomCodeLength);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             if (iRes > 0)

@@ -117,9 +117,9 @@ namespace ExcelHost
                         }
                         break;
                     case "version":
-                        Console.WriteLine("dll version: " + addIn.DllGetVersion(ref text) + " " + text.TrimEnd('\0'));
+                        Console.WriteLine("dll version: " + addIn.DllGetVersion(ref text) + " " + text);
                         text = "";
-                        Console.WriteLine("reader version: " + addIn.DllGetReaderVersion(ref text) + " " + text.TrimEnd('\0'));
+                        Console.WriteLine("reader version: " + addIn.DllGetReaderVersion(ref text) + " " + text);
                         break;
                     case "history":
                         int result = addIn.DllGetHistory(ref a1, ref a2, ref a3, ref a4, ref a5, ref a6, ref a7, ref a8, ref a9);
