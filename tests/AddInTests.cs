@@ -241,8 +241,9 @@ namespace Tests
                 table.Rows.Add("", "5555555555", "Nobody");
                 table.Rows.Add("PSK 2", "9876543210", "Clara");
                 table.Rows.Add("ISO FDX-B Animal Decimal", "0982000123456789 ", "Daisy");
+                Action<Form> untilClosed = f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); };
                 CheckRowsForm check = new CheckRowsForm(new LidSettings()) { InDataTable = table };
-                Assert.Empty(Show(check, f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); }));
+                Assert.Empty(Show(check, untilClosed));
                 Assert.Equal(new[] { "Rosie", "Clara", "Daisy" }, check.OutputDataTable.Rows.Cast<DataRow>().Select(r => r["Custom name"]));
                 Assert.Equal("0982000123456789", check.OutputDataTable.Rows[2]["Transponder code"]);
 
@@ -251,7 +252,7 @@ namespace Tests
                 foreach (string column in new[] { "Type", "Code", "Name" }) table.Columns.Add(column);
                 table.Rows.Add("PSK 1", "0123456789", "Rosie");
                 check = new CheckRowsForm(new LidSettings()) { InDataTable = table };
-                Assert.Equal("No valid data found in current sheet", Assert.Single(Show(check, f => { if (!Ui.WaitFor(() => !f.Visible, 5000)) f.Close(); })));
+                Assert.Equal("No valid data found in current sheet", Assert.Single(Show(check, untilClosed)));
                 Assert.NotEqual(DialogResult.OK, check.DialogResult);
             });
         }

@@ -176,6 +176,17 @@ namespace Bootloader
             }
         }
 
+        /// <summary>The data received since the last call; the worker loops append it to their input.</summary>
+        private string TakeReceivedData()
+        {
+            lock (m_receivedDataLock)
+            {
+                string data = m_receivedData;
+                m_receivedData = "";
+                return data;
+            }
+        }
+
         private void wizPagCommunication_AfterPageDisplayed(object sender, DevComponents.DotNetBar.WizardPageChangeEventArgs e)
         {
             // create a check timer to see if the device was connected
@@ -263,11 +274,7 @@ namespace Bootloader
 
             while (!bgwTestCommuncation.CancellationPending && (eState != TEST_COMMUNICATION_STATEMACHINE.ERROR) && (eState != TEST_COMMUNICATION_STATEMACHINE.DONE))
             {
-                lock (m_receivedDataLock)
-                {
-                    inputString += m_receivedData;
-                    m_receivedData = "";
-                }
+                inputString += TakeReceivedData();
                 switch (eState)
                 {
                     case TEST_COMMUNICATION_STATEMACHINE.TEST_AND_OPEN_COMPORT:
@@ -647,11 +654,7 @@ namespace Bootloader
             bootloaderWatchDog.Start();
             while (!bgwBootloader.CancellationPending && !bBootloaderDone && !done)
             {
-                lock (m_receivedDataLock)
-                {
-                    inputString += m_receivedData;
-                    m_receivedData = "";
-                }
+                inputString += TakeReceivedData();
                 if (!watchDog.IsRunning)
                     watchDog.Start();
                     switch (eState)
