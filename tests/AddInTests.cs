@@ -16,7 +16,7 @@ using LidSettings = addin::LID.OfficePlugins.Excel2007.AppSettings;
 
 namespace Tests
 {
-    /// <summary>The Excel add-in (002 + 004) run in the Excel stand-in's host.</summary>
+    /// <summary>The Excel add-in (History_extractor_button) run in the Excel stand-in's host.</summary>
     public class AddInTests
     {
         private readonly string folder = Ui.TempFolder();

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The bootloader wizard (001_Bootloader) with the device stand-in (stubs/CdcDevice).</summary>
+    /// <summary>The bootloader wizard (Bootloader) with the device stand-in (stubs/CdcDevice).</summary>
     public class BootloaderTests : IDisposable
     {
         private readonly string folder = Ui.TempFolder();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The History Extractor (003_MainForm) run through its main window.</summary>
+    /// <summary>The History Extractor (MainForm) run through its main window.</summary>
     public class HistoryExtractorTests : IDisposable
     {
         private readonly string folder = Ui.TempFolder();
