@@ -51,7 +51,7 @@ namespace MainForm
             ref Int32 nMenuLength,
             ref Int32 nResultLength,
             ref Int32 nSpecialFunctionLength,
-            ref Int32 nCustomCodeLenght);
+            ref Int32 nCustomNameLength);
 
         /// <summary>
         /// Like GetHistory, these return 1 on success and a negative code on failure, which
@@ -287,7 +287,7 @@ namespace MainForm
             int nMenuLength = 0;
             int nResultLength = 0;
             int nSpecialFunctionLength = 0;
-            int nCustomCodeLenght = 0;
+            int nCustomNameLength = 0;
 
             int nResult = 0;
 
@@ -295,7 +295,7 @@ namespace MainForm
             { 
                 // If the call throws, nResult stays 0. CheckDLLError(0) then returns false without
                 // a message and the table is left as it was.
-                nResult = GetHistory( szIdentifier, szType, szCode, szDate, szTime, szMenuFlow, szMenuResult, szSpecialFunction, szCustomName, ref nIdentifierLength, ref nTypeLength, ref nCodeLength, ref nDateLength, ref nTimeLength, ref nMenuLength, ref nResultLength, ref nSpecialFunctionLength, ref nCustomCodeLenght );
+                nResult = GetHistory( szIdentifier, szType, szCode, szDate, szTime, szMenuFlow, szMenuResult, szSpecialFunction, szCustomName, ref nIdentifierLength, ref nTypeLength, ref nCodeLength, ref nDateLength, ref nTimeLength, ref nMenuLength, ref nResultLength, ref nSpecialFunctionLength, ref nCustomNameLength );
             }
             catch ( Exception ex )
             {
@@ -317,42 +317,31 @@ namespace MainForm
                 DataRow newrow;
 
                 int i = 0;
-                string[] table_date = new string[1024];
-                string[] table_code = new string[1024];
-                string[] table_type = new string[1024];
-                string[] table_idCode = new string[1024];
-                string[] table_time = new string[1024];
-                string[] table_flow = new string[1024];
-                string[] table_result = new string[1024];
-                string[] table_Function = new string[1024];
-                string[] table_customName = new string[1024];
                 // Each buffer holds '\r'-separated fields, and row i takes part i of every buffer.
                 // Column 0 gets szIdentifier, 1 szType, 2 szCode, 4 szDate, 5 szTime, 3
                 // szCustomName, 6 and 8 szMenuFlow, 7 szMenuResult, 9 szSpecialFunction.
-                table_date = System.Text.Encoding.ASCII.GetString( szIdentifier ).Split( '\r' );
-                table_code = System.Text.Encoding.ASCII.GetString( szType ).Split( '\r' );
-                table_type = System.Text.Encoding.ASCII.GetString( szCode ).Split( '\r' );
-                table_idCode = System.Text.Encoding.ASCII.GetString( szDate ).Split( '\r' );
-                table_time = System.Text.Encoding.ASCII.GetString( szTime ).Split( '\r' );
-                table_flow = System.Text.Encoding.ASCII.GetString( szMenuFlow ).Split( '\r' );
-                table_result = System.Text.Encoding.ASCII.GetString( szMenuResult ).Split( '\r' );
-                table_Function = System.Text.Encoding.ASCII.GetString(szSpecialFunction).Split('\r');
-                table_customName = System.Text.Encoding.ASCII.GetString(szCustomName).Split('\r');
-
-                newrow = menuHistorydataset.MenuHistory.NewRow();
+                string[] table_identifier = System.Text.Encoding.ASCII.GetString( szIdentifier ).Split( '\r' );
+                string[] table_type = System.Text.Encoding.ASCII.GetString( szType ).Split( '\r' );
+                string[] table_code = System.Text.Encoding.ASCII.GetString( szCode ).Split( '\r' );
+                string[] table_date = System.Text.Encoding.ASCII.GetString( szDate ).Split( '\r' );
+                string[] table_time = System.Text.Encoding.ASCII.GetString( szTime ).Split( '\r' );
+                string[] table_flow = System.Text.Encoding.ASCII.GetString( szMenuFlow ).Split( '\r' );
+                string[] table_result = System.Text.Encoding.ASCII.GetString( szMenuResult ).Split( '\r' );
+                string[] table_Function = System.Text.Encoding.ASCII.GetString(szSpecialFunction).Split('\r');
+                string[] table_customName = System.Text.Encoding.ASCII.GetString(szCustomName).Split('\r');
 
                 try
                 {
                     // The row count comes from the szType parts. A buffer with fewer parts throws
                     // on the index, and that field's catch fills a default instead.
-                    for ( ; i < table_code.Length; i++ )
+                    for ( ; i < table_type.Length; i++ )
                     {
                         newrow = menuHistorydataset.MenuHistory.NewRow();
                         try
                         {
                             // The buffers start zeroed, so the last part carries the unused NUL
                             // padding. Removing "\0" strips it.
-                            newrow[ 0 ] = table_date[ i ].Replace( "\0", "" );
+                            newrow[ 0 ] = table_identifier[ i ].Replace( "\0", "" );
                         }
                         catch 
                         {
@@ -360,7 +349,7 @@ namespace MainForm
                         }
                         try
                         {
-                            newrow[ 1 ] = table_code[ i ].Replace( "\0", "" );
+                            newrow[ 1 ] = table_type[ i ].Replace( "\0", "" );
                         }
                         catch 
                         {
@@ -368,7 +357,7 @@ namespace MainForm
                         }
                         try
                         {
-                            newrow[ 2 ] = table_type[ i ].Replace( "\0", "" );
+                            newrow[ 2 ] = table_code[ i ].Replace( "\0", "" );
                         }
                         catch 
                         {
@@ -384,7 +373,7 @@ namespace MainForm
                         }
                         try
                         {
-                            newrow[4] = table_idCode[i].Replace("\0", "");
+                            newrow[4] = table_date[i].Replace("\0", "");
                         }
                         catch 
                         {
@@ -527,8 +516,7 @@ namespace MainForm
         {
             try
             {
-                Size newsize;
-                newsize = new Size();
+                Size newsize = new Size();
 
                 newsize.Height = Form.ActiveForm.Size.Height - 135;
                 newsize.Width = Form.ActiveForm.Size.Width - 32;
@@ -1018,8 +1006,6 @@ namespace MainForm
         /// </summary>
         private void ColumnMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ValbeNexMenuExtractorForm));
-
             if (MenuHistoryDataGrid.RowCount > 0)
             {
                 try
@@ -1131,10 +1117,9 @@ namespace MainForm
             }
        
 
-            DataSet d = new DataSet();
             updateFormLanguage();
             System.Reflection.Assembly oAsm = System.Reflection.Assembly.GetExecutingAssembly();
-            String[] szName = new String[0]; ;
+            String[] szName;
             String szVersion;
 
             // The assembly name has the form "Name, Version=..., Culture=..., PublicKeyToken=...".
@@ -1213,11 +1198,6 @@ namespace MainForm
                 }
                 else if ((typeof(DataGridView) == fieldInfo.FieldType) || (typeof(System.ComponentModel.Component) == fieldInfo.FieldType) || (typeof(ContextMenuStrip) == fieldInfo.FieldType))
                 {
-                }
-                else
-                {
-                    Type type = typeof(ToolTip);
-                    Type controlType = fieldInfo.FieldType;
                 }
             }
         }
