@@ -119,9 +119,9 @@ namespace Custom_Names_Tool
             // 
             this.bgwDoCheckRows.WorkerReportsProgress = true;
             this.bgwDoCheckRows.WorkerSupportsCancellation = true;
-            this.bgwDoCheckRows.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDoGenerateTable_DoWork);
-            this.bgwDoCheckRows.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwDoGenerateTable_RunWorkerCompleted);
-            this.bgwDoCheckRows.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwDoGenerateTable_ProgressChanged);
+            this.bgwDoCheckRows.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDoCheckRows_DoWork);
+            this.bgwDoCheckRows.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwDoCheckRows_RunWorkerCompleted);
+            this.bgwDoCheckRows.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwDoCheckRows_ProgressChanged);
             // 
             // pgbProgress
             // 
@@ -176,8 +176,8 @@ namespace Custom_Names_Tool
             this.MinimizeBox = false;
             this.Name = "CheckRowsForm";
             this.ShowIcon = false;
-            this.Shown += new System.EventHandler(this.SelectColumnTitleForm_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SelectColumnTitleForm_FormClosing);
+            this.Shown += new System.EventHandler(this.CheckRowsForm_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CheckRowsForm_FormClosing);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvExampleUpload)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptbHourGlass)).EndInit();
@@ -340,7 +340,7 @@ namespace Custom_Names_Tool
             UpdateDatagrid();
         }
 
-        private void bgwDoGenerateTable_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwDoCheckRows_DoWork(object sender, DoWorkEventArgs e)
         {
             // This is the same table object as g_dt, edited in place on the worker thread, so
             // nothing else should touch it until the worker completes. It needs the columns
@@ -565,7 +565,7 @@ namespace Custom_Names_Tool
             e.Result = dt;
         }
 
-        private void SelectColumnTitleForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void CheckRowsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             bgwDoCheckRows.CancelAsync();
             // Only a close without OK returns to the sheet named in the settings and turns screen
@@ -577,17 +577,17 @@ namespace Custom_Names_Tool
             }
         }
         
-        private void bgwDoGenerateTable_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bgwDoCheckRows_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             pgbProgress.Value = e.ProgressPercentage;
         }
 
-        private void SelectColumnTitleForm_Shown(object sender, EventArgs e)
+        private void CheckRowsForm_Shown(object sender, EventArgs e)
         {
             bgwDoCheckRows.RunWorkerAsync(g_dt);
         }
 
-        private void bgwDoGenerateTable_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgwDoCheckRows_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled) return;
             // A check that failed, such as on a table without the three column names, found no

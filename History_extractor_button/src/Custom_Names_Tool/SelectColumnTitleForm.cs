@@ -274,7 +274,7 @@ namespace Custom_Names_Tool
                 Globals.ThisAddIn.DisableScreenUpdate();
                 // The name is saved before any switch, so a close without OK can return to this
                 // sheet.
-                g_cSettings.CurrentSheetName = ((Worksheet)Globals.ThisAddIn.GetActiveWorksheet()).Name;
+                g_cSettings.CurrentSheetName = Globals.ThisAddIn.GetActiveWorksheet().Name;
 
                 // Always upload to this sheet?
                 if (g_cSettings.UploadAllwaysSameSheet)

@@ -40,7 +40,7 @@ namespace History_tool
 
         [DllImport("HistoryExtractor.dll", EntryPoint = "GetHistory")]
         public static extern int GetHistory(byte[] szIdentifier, byte[] szType, byte[] szCode, byte[] szDate, byte[] szTime, byte[] szMenuFlow, byte[] szMenuResult, byte[] szSpecialFunction, byte[] szCustomName, 
-            ref int nIdentifierLength, ref int nTypeLength, ref int nCodeLength, ref int nDateLength, ref int nTimeLength, ref int nMenuLength, ref int nResultLength, ref int nSpecialFunctionLength, ref int nCustomCodeLenght);
+            ref int nIdentifierLength, ref int nTypeLength, ref int nCodeLength, ref int nDateLength, ref int nTimeLength, ref int nMenuLength, ref int nResultLength, ref int nSpecialFunctionLength, ref int nCustomNameLength);
 
         [DllImport("HistoryExtractor.dll", EntryPoint = "GetDllVersion")]
         public static extern int GetDllVersion(byte[] abyVersion,ref int bLength);
@@ -87,11 +87,11 @@ namespace History_tool
 			int nMenuLength = 0;
 			int nResultLength = 0;
             int nSpecialFunctionLength = 0;
-            int nCustomCodeLength = 0;
+            int nCustomNameLength = 0;
             byte[] szIdentifier = new Byte[52282];
             byte[] szType = new Byte[52282];
             byte[] szCode = new Byte[52282];
-            byte[] szCustomCode = new Byte[52282];
+            byte[] szCustomName = new Byte[52282];
             byte[] szDate = new Byte[52282];
             byte[] szTime = new Byte[52282];
             byte[] szMenuFlow = new Byte[52282];
@@ -100,8 +100,8 @@ namespace History_tool
 
             try
             {
-                iRes = GetHistory(szIdentifier, szType, szCode, szDate, szTime, szMenuFlow, szMenuResult, szSpecialFunction, szCustomCode,
-                    ref nIdentifierLength, ref nTypeLength, ref nCodeLength, ref nDateLength, ref nTimeLength, ref nMenuLength, ref nResultLength, ref nSpecialFunctionLength, ref nCustomCodeLength);
+                iRes = GetHistory(szIdentifier, szType, szCode, szDate, szTime, szMenuFlow, szMenuResult, szSpecialFunction, szCustomName,
+                    ref nIdentifierLength, ref nTypeLength, ref nCodeLength, ref nDateLength, ref nTimeLength, ref nMenuLength, ref nResultLength, ref nSpecialFunctionLength, ref nCustomNameLength);
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace History_tool
 				aszIdentifier = System.Text.Encoding.ASCII.GetString(szIdentifier).Replace("\0", "").Split('\r');
 				aszType = System.Text.Encoding.ASCII.GetString(szType).Replace("\0", "").Split('\r');
 				aszCode = System.Text.Encoding.ASCII.GetString(szCode).Replace("\0", "").Split('\r');
-                aszCustomName = System.Text.Encoding.ASCII.GetString(szCustomCode).Replace("\0", "").Split('\r');
+                aszCustomName = System.Text.Encoding.ASCII.GetString(szCustomName).Replace("\0", "").Split('\r');
 				aszDate = System.Text.Encoding.ASCII.GetString(szDate).Replace("\0", "").Split('\r');
 				aszTime = System.Text.Encoding.ASCII.GetString(szTime).Replace("\0", "").Split('\r');
 				aszMenuFlow = System.Text.Encoding.ASCII.GetString(szMenuFlow).Replace("\0", "").Split('\r');
@@ -127,11 +127,7 @@ namespace History_tool
 
         public int dllClearHistory()
         {
-            int iRes = 0; //Result
-
-            iRes = ClearHistory();
-
-            return iRes;
+            return ClearHistory();
         }
         //Get the active sheet
         public Excel.Worksheet GetActiveWorksheet()
@@ -161,12 +157,12 @@ namespace History_tool
         }
 
         //Switch to sheet with that name, if it exist
-        public bool SwitchToSheet(String szWorkbookName)
+        public bool SwitchToSheet(String szSheetName)
         {
             bool bRet = true;
             try			//Exception could accur if sheet name does not exist
             {
-                Excel.Worksheet sheet = (Excel.Worksheet)Application.Sheets[szWorkbookName];
+                Excel.Worksheet sheet = (Excel.Worksheet)Application.Sheets[szSheetName];
                 sheet.Select(true);
             }
             catch
