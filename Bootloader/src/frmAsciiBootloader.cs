@@ -668,9 +668,9 @@ namespace Bootloader
                             fotaProtocolRetry = 0;
                             watchDog.Reset();
 
-                            this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = string.Format("Initializing bootloader.."); }));
+                            this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = "Initializing bootloader.."; }));
                             this.BeginInvoke(new Action(() => { lblLineNumber.Text = string.Format("line {0} of {1}", m_EhxFileHandle.GetCurrentLineNumber(), m_EhxFileHandle.GetTotalNumberOfLines()); }));
-                            bgwBootloader.ReportProgress((int)((m_EhxFileHandle.GetCurrentLineNumber() * 100) / m_EhxFileHandle.GetTotalNumberOfLines()));
+                            bgwBootloader.ReportProgress(m_EhxFileHandle.GetCurrentLineNumber() * 100 / m_EhxFileHandle.GetTotalNumberOfLines());
 
                             eState = BOOTLOADER_STATEMACHINE.WAIT_INIT_BOOTLOAD;
                             break;
@@ -725,9 +725,9 @@ namespace Bootloader
                                 fotaProtocolRetry = 0;
                                 m_usbCdc.SendData(string.Format("I{0}\r", m_EhxFileHandle.GetNextLine()));
                                 watchDog.Reset();
-                                this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = string.Format("Sending file"); }));
+                                this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = "Sending file"; }));
                                 this.BeginInvoke(new Action(() => { lblLineNumber.Text = string.Format("line {0} of {1}", m_EhxFileHandle.GetCurrentLineNumber(), m_EhxFileHandle.GetTotalNumberOfLines()); }));
-                                bgwBootloader.ReportProgress((int)((m_EhxFileHandle.GetCurrentLineNumber() * 100) / m_EhxFileHandle.GetTotalNumberOfLines()));
+                                bgwBootloader.ReportProgress(m_EhxFileHandle.GetCurrentLineNumber() * 100 / m_EhxFileHandle.GetTotalNumberOfLines());
                                 eState = BOOTLOADER_STATEMACHINE.WAIT_LINE_RESPONSE;
                             }
                             break;
@@ -740,9 +740,9 @@ namespace Bootloader
                                 m_receivedData = "";
                                 m_usbCdc.SendData(string.Format("I{0}\r", m_EhxFileHandle.GetNextLine()));
 
-                                this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = string.Format("Sending file"); }));
+                                this.BeginInvoke(new Action(() => { lblBootloaderTask.Text = "Sending file"; }));
                                 this.BeginInvoke(new Action(() => { lblLineNumber.Text = string.Format("line {0} of {1}", m_EhxFileHandle.GetCurrentLineNumber(), m_EhxFileHandle.GetTotalNumberOfLines()); }));
-                                bgwBootloader.ReportProgress((int)((m_EhxFileHandle.GetCurrentLineNumber() * 100) / m_EhxFileHandle.GetTotalNumberOfLines()));
+                                bgwBootloader.ReportProgress(m_EhxFileHandle.GetCurrentLineNumber() * 100 / m_EhxFileHandle.GetTotalNumberOfLines());
 
                                 eState = BOOTLOADER_STATEMACHINE.WAIT_LINE_RESPONSE;
                             }
@@ -908,17 +908,15 @@ namespace Bootloader
                         case BOOTLOADER_STATEMACHINE.WAIT_COMMAND_SUM_COMMAND:
                             if (inputString.Contains("vCS") && inputString.Contains("OK\r"))
                             {
-                                string param = inputString.Substring(0).Replace("OK\r", "");
-                                string part1 = param.Split('S')[1].Substring(0);
-                                int value = 0;
-
-                                value = Int32.Parse(part1);
+                                string param = inputString.Replace("OK\r", "");
+                                string part1 = param.Split('S')[1];
+                                int value = Int32.Parse(part1);
                                 if (value >= 0xD3)
                                 {
                                     DateTime now = DateTime.Now;
                                     StringBuilder command = new StringBuilder();
 
-                                    command.Append(('d'));
+                                    command.Append('d');
                                     command.Append(now.Second.ToString("d2"));
                                     command.Append(now.Minute.ToString("d2"));
                                     command.Append(now.Hour.ToString("d2"));
