@@ -1157,7 +1157,8 @@ namespace MainForm
         /// <summary>
         /// Retranslates controls by looking up "&lt;field name&gt;.Text" and ".ToolTip" in the
         /// form's resources under the current UI culture. Renaming a field breaks its lookup. Types
-        /// are compared exactly, so fields of derived types fall to the last branch.
+        /// are compared exactly, so fields of derived types, like those of other types, are left
+        /// as they are.
         /// </summary>
         private void updateFormLanguage()
         {
@@ -1195,9 +1196,6 @@ namespace MainForm
                 {                  
                     PictureBox content = (PictureBox)fieldInfo.GetValue(this);
                     toolTips.SetToolTip(content, resources.GetString(fieldInfo.Name + ".ToolTip"));
-                }
-                else if ((typeof(DataGridView) == fieldInfo.FieldType) || (typeof(System.ComponentModel.Component) == fieldInfo.FieldType) || (typeof(ContextMenuStrip) == fieldInfo.FieldType))
-                {
                 }
             }
         }
